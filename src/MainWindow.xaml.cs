@@ -1,0 +1,45 @@
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Timer
+{
+    /// <summary>
+    /// MainWindow.xaml の相互作用ロジック
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+            timerMain.FontSize = 48;
+        }
+
+        private async void Button_Click(object sender, RoutedEventArgs e)
+        {
+            var timeNo = getTime.Text;
+            if (int.TryParse(timeNo, out var time))
+            {
+                // Restores the size that the error message shrinks to 20.
+                timerMain.FontSize = 48;
+                // Runs time + 1 passes of one second each, so 3 waits four seconds; a negative
+                // number skips the loop and shows the message at once.
+                for (int i = time; i >= 0; i--)
+                {
+                    timerMain.Text = time.ToString();
+                    await Task.Delay(1000);
+                    time = time - 1;
+                    timerMain.Text = time.ToString();
+                }
+
+                timerMain.Text = "時間です。";
+            }
+            else
+            {
+                timerMain.FontSize = 20;
+                timerMain.Text = "数値を入力してください。";
+            }
+
+        }
+    }
+}
