@@ -22,9 +22,9 @@ namespace Timer
             {
                 // Restores the size that the error message shrinks to 20.
                 timerMain.FontSize = 48;
-                // Runs time + 1 passes of one second each, so 3 waits four seconds; a negative
+                // Runs time passes of one second each, so 3 waits three seconds; 0 or a negative
                 // number skips the loop and shows the message at once.
-                for (int i = time; i >= 0; i--)
+                for (int i = time; i > 0; i--)
                 {
                     timerMain.Text = time.ToString();
                     await Task.Delay(1000);
