@@ -9,6 +9,9 @@ namespace Timer
     /// </summary>
     public partial class MainWindow : Window
     {
+        // The number of the latest press of スタート; an older countdown stops when it sees a newer one.
+        private int startNo;
+
         public MainWindow()
         {
             InitializeComponent();
@@ -17,6 +20,7 @@ namespace Timer
 
         private async void Button_Click(object sender, RoutedEventArgs e)
         {
+            var runNo = ++startNo;
             var timeNo = getTime.Text;
             if (int.TryParse(timeNo, out var time))
             {
@@ -28,6 +32,7 @@ namespace Timer
                 {
                     timerMain.Text = time.ToString();
                     await Task.Delay(1000);
+                    if (runNo != startNo) return;
                     time = time - 1;
                     timerMain.Text = time.ToString();
                 }
