@@ -21,8 +21,7 @@ namespace Timer
         private async void Button_Click(object sender, RoutedEventArgs e)
         {
             var runNo = ++startNo;
-            var timeNo = getTime.Text;
-            if (int.TryParse(timeNo, out var time))
+            if (int.TryParse(getTime.Text, out var time))
             {
                 // Restores the size that the error message shrinks to 20.
                 timerMain.FontSize = 48;
